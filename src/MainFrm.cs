@@ -11,6 +11,38 @@ namespace WorldGIS
 {
 	public partial class MainFrm : DevComponents.DotNetBar.Office2007Form
 	{
+        public MainFrm()
+        {
+            InitializeComponent();
+            // 图层树：每个图层一个节点，节点文字为图层名称
+            foreach (GSOLayer layer in globeControl1.Globe.Layers)
+            {
+                layerTreeView.Nodes.Add(layer.Caption);
+            }
+        }
+
+        /// <summary>
+        /// Each of the four tool items is checked exactly when the globe's action is its own.
+        /// </summary>
+        private void ActionToolMenuChecked()
+        {
+            EnumAction3D action = globeControl1.Globe.Action;
+            DrawArrowMenuItem1.Checked = action == EnumAction3D.DRAWARROW;
+            ChooseFeatureItem.Checked = action == EnumAction3D.CHOOSEFEATURE;
+            MoveFeatureItem.Checked = action == EnumAction3D.MOVEFEATURE;
+            RulerDistanceItem.Checked = action == EnumAction3D.DISTANCE_RULER;
+        }
+
+        private void layerTreeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            // 右键图层节点：记下节点，弹出图层菜单
+            if (e.Button == MouseButtons.Right)
+            {
+                layerNodeContexMenu.Tag = e.Node;
+                layerNodeContexMenu.Show(layerTreeView, e.Location);
+            }
+        }
+
         private void DrawArrowMenuItem1_Click(object sender, EventArgs e)
         {
             globeControl1.Globe.Action = EnumAction3D.DRAWARROW;
@@ -273,8 +305,7 @@ namespace WorldGIS
             pipeLine1.LineColor = Color.Blue;
             // 此处添加箭头
             GSOArrowStyle pipeLineArrow = new GSOArrowStyle();
-            // The color has alpha 1 and RGB of 0, 255, 255, so the arrow is cyan and almost fully
-            // transparent.
+            // The color has alpha 255 and RGB of 0, 255, 255, so the arrow is opaque cyan.
             pipeLineArrow.ArrowColor = Color.FromArgb((int)(1 * 255), (int)(0 * 255), (int)(1 * 255), (int)(1 * 255));
             // Play is called before the arrow style is attached to the pipe.
             pipeLineArrow.Play();
