@@ -300,7 +300,7 @@ namespace WorldGIS
                    
                     // In the ring layout, index 0 is the main ring and indexes 1 and 2 are extra
                     // rings. The "as" cast yields null for an emitter of another type, and later
-                    // code checks emitter3 before touching emitter2 or emitter3.
+                    // code checks emitter3, or emitter2 itself, before touching emitter2 or emitter3.
                     emitter = particle.GetEmitterAt(0) as GSORingParticleEmitter;//从第0个开始
                     emitter2 = particle.GetEmitterAt(1) as GSORingParticleEmitter;
                     emitter3 = particle.GetEmitterAt(2) as GSORingParticleEmitter;
@@ -342,11 +342,19 @@ namespace WorldGIS
                         // are overwritten by the next edit.
                         textBoxSetSizeFixX.Text = emitter.SizeFix.X.ToString();
                         textBoxSetSizeFixY.Text = emitter.SizeFix.Y.ToString();
+                        // The life, rate and radius handlers are unhooked while their boxes are
+                        // filled, so loading writes nothing back to the rings.
+                        this.textBoxLifeFix.TextChanged -= new EventHandler(this.textBoxLifeFix_TextChanged);
+                        this.textBoxEmitPerSec.TextChanged -= new EventHandler(this.textBoxEmitPerSec_TextChanged_1);
+                        this.textBox1.TextChanged -= new EventHandler(this.textBox1_TextChanged_1);
                         textBoxLifeFix.Text = emitter.LifeFix.ToString();
                         textBoxEmitPerSec.Text = emitter.EmitPerSec.ToString();
                         textBoxColorRndStart.BackColor = emitter.ColorRndStart;
                         textBoxColorRndEnd.BackColor = emitter.ColorRndEnd;
                         textBox1.Text = emitter.OuterRadius.ToString();
+                        this.textBoxLifeFix.TextChanged += new EventHandler(this.textBoxLifeFix_TextChanged);
+                        this.textBoxEmitPerSec.TextChanged += new EventHandler(this.textBoxEmitPerSec_TextChanged_1);
+                        this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged_1);
 
                         if (emitter.GetEffectorCount() > 0)
                         {
@@ -379,7 +387,10 @@ namespace WorldGIS
             colorDlg.Color = this.textBoxColorRndStart.BackColor;
             if (colorDlg.ShowDialog() == DialogResult.OK)
             {
-                emitter2.ColorRndStart = colorDlg.Color;
+                if (emitter2 != null)
+                {
+                    emitter2.ColorRndStart = colorDlg.Color;
+                }
                 emitter.ColorRndStart = colorDlg.Color;
                 this.textBoxColorRndStart.BackColor = colorDlg.Color;
 
@@ -394,7 +405,10 @@ namespace WorldGIS
             if (colorDlg.ShowDialog() == DialogResult.OK)
             {
                 this.textBoxColorRndEnd.BackColor = colorDlg.Color;
-                emitter2.ColorRndEnd = colorDlg.Color;
+                if (emitter2 != null)
+                {
+                    emitter2.ColorRndEnd = colorDlg.Color;
+                }
                 emitter.ColorRndEnd = colorDlg.Color;
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using GeoScene.Data;
 using GeoScene.Globe;
@@ -62,6 +63,10 @@ namespace WorldGIS.Tests
             Assert.Equal("40", Box("textBox1").Text);
             Assert.Equal(Color.Red, Box("textBoxColorRndStart").BackColor);
             Assert.Equal(Color.Yellow, Box("textBoxColorRndEnd").BackColor);
+            // Loading writes nothing back to the rings.
+            Assert.Equal(new[] { 3f, 4f, 5f }, new[] { Ring(0).LifeFix, Ring(1).LifeFix, Ring(2).LifeFix });
+            Assert.Equal(new[] { 30f, 31f, 32f }, new[] { Ring(0).EmitPerSec, Ring(1).EmitPerSec, Ring(2).EmitPerSec });
+            Assert.Equal(new[] { 40f, 41f, 42f }, new[] { Ring(0).OuterRadius, Ring(1).OuterRadius, Ring(2).OuterRadius });
         }
 
         [Fact]
@@ -97,6 +102,43 @@ namespace WorldGIS.Tests
             Box("textBoxTexturePath").Text = path;
             Assert.Equal(path, Ring(0).TexturePath);
             File.Delete(path);
+        }
+
+        /// <summary>Clicks a colour swatch and answers its colour dialog with OK.</summary>
+        private void ChooseColour(string swatch)
+        {
+            Timer answer = new Timer();
+            answer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms)
+                {
+                    if (dialog.Modal)
+                    {
+                        answer.Stop();
+                        dialog.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                }
+            };
+            answer.Start();
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Box(swatch), new object[] { EventArgs.Empty });
+            answer.Dispose();
+        }
+
+        [Fact]
+        public void ColoursReachASingleRing()
+        {
+            GSORingParticleEmitter ring = new GSORingParticleEmitter();
+            ring.ColorRndStart = Color.Red;
+            ring.ColorRndEnd = Color.Yellow;
+            particle.AddEmitter(ring);
+            Open();
+            Box("textBoxColorRndStart").BackColor = Color.Blue;
+            Box("textBoxColorRndEnd").BackColor = Color.Green;
+            ChooseColour("textBoxColorRndStart");
+            ChooseColour("textBoxColorRndEnd");
+            Assert.Equal(Color.Blue.ToArgb(), ring.ColorRndStart.ToArgb());
+            Assert.Equal(Color.Green.ToArgb(), ring.ColorRndEnd.ToArgb());
         }
 
         [Fact]
