@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using GeoScene.Data;
 using GeoScene.Globe;
@@ -121,7 +120,7 @@ namespace WorldGIS.Tests
                 }
             };
             answer.Start();
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Box(swatch), new object[] { EventArgs.Empty });
+            MainFrmTests.Raise(Box(swatch), "OnClick", EventArgs.Empty);
             answer.Dispose();
         }
 

@@ -31,7 +31,7 @@ namespace WorldGIS.Tests
         private GSOLayer Memory { get { return Globe.MemoryLayer; } }
 
         /// <summary>Raises a control's event the way a user's action does, through its On... method.</summary>
-        private static void Raise(object target, string onMethod, EventArgs e)
+        internal static void Raise(object target, string onMethod, EventArgs e)
         {
             target.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { e });
         }
