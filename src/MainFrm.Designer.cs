@@ -17,7 +17,7 @@ namespace WorldGIS
             this.MoveFeatureItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DrawArrowMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.RulerDistanceItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.textToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ScalerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.OverViewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -69,7 +69,7 @@ namespace WorldGIS
             this.MoveFeatureItem,
             this.DrawArrowMenuItem1,
             this.RulerDistanceItem,
-            this.textToolStripMenuItem});
+            this.clipToolStripMenuItem});
             this.toolToolStripMenuItem.Name = "toolToolStripMenuItem";
             this.toolToolStripMenuItem.Text = "工具";
             this.ChooseFeatureItem.Name = "ChooseFeatureItem";
@@ -84,9 +84,9 @@ namespace WorldGIS
             this.RulerDistanceItem.Name = "RulerDistanceItem";
             this.RulerDistanceItem.Text = "距离量算";
             this.RulerDistanceItem.Click += new System.EventHandler(this.RulerDistanceItem_Click);
-            this.textToolStripMenuItem.Name = "textToolStripMenuItem";
-            this.textToolStripMenuItem.Text = "裁剪";
-            this.textToolStripMenuItem.Click += new System.EventHandler(this.textToolStripMenuItem_Click);
+            this.clipToolStripMenuItem.Name = "clipToolStripMenuItem";
+            this.clipToolStripMenuItem.Text = "裁剪";
+            this.clipToolStripMenuItem.Click += new System.EventHandler(this.clipToolStripMenuItem_Click);
             // 
             // viewToolStripMenuItem
             // 
@@ -198,7 +198,7 @@ namespace WorldGIS
         internal System.Windows.Forms.ToolStripMenuItem MoveFeatureItem;
         internal System.Windows.Forms.ToolStripMenuItem DrawArrowMenuItem1;
         internal System.Windows.Forms.ToolStripMenuItem RulerDistanceItem;
-        internal System.Windows.Forms.ToolStripMenuItem textToolStripMenuItem;
+        internal System.Windows.Forms.ToolStripMenuItem clipToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem ScalerToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem OverViewToolStripMenuItem;

@@ -306,7 +306,7 @@ namespace WorldGIS
             // 此处添加箭头
             GSOArrowStyle pipeLineArrow = new GSOArrowStyle();
             // The color has alpha 255 and RGB of 0, 255, 255, so the arrow is opaque cyan.
-            pipeLineArrow.ArrowColor = Color.FromArgb((int)(1 * 255), (int)(0 * 255), (int)(1 * 255), (int)(1 * 255));
+            pipeLineArrow.ArrowColor = Color.FromArgb(255, 0, 255, 255);
             // Play is called before the arrow style is attached to the pipe.
             pipeLineArrow.Play();
             pipeLine1.ArrowStyle = pipeLineArrow;
@@ -380,7 +380,7 @@ namespace WorldGIS
             GSOPipeLineStyle3D pipeLine1 = new GSOPipeLineStyle3D();
             pipeLine1.Radius = 0.2;
             pipeLine1.Slice = 32;
-            pipeLine1.LineColor = (Color.FromArgb(255, 255, 0, 0));
+            pipeLine1.LineColor = Color.FromArgb(255, 255, 0, 0);
             line1.Style = pipeLine1;
             GSOFeature f1 = new GSOFeature();
             f1.Geometry = line1;
@@ -471,16 +471,16 @@ namespace WorldGIS
             ActionToolMenuChecked();
         }
 
-        private void textToolStripMenuItem_Click(object sender, EventArgs e)
+        private void clipToolStripMenuItem_Click(object sender, EventArgs e)
         {
             GSOFeatures tempRetLine = new GSOFeatures();
-            int nAddy = 0;
+            int nAddCount = 0;
             // 求相交线段 
-            GSODataEngineUtility.GSLineClipPolygon(globeControl1.Globe.DestLayerFeatureAdd.GetAt(0), globeControl1.Globe.DestLayerFeatureAdd.GetAt(1), ref tempRetLine, ref nAddy);
+            GSODataEngineUtility.GSLineClipPolygon(globeControl1.Globe.DestLayerFeatureAdd.GetAt(0), globeControl1.Globe.DestLayerFeatureAdd.GetAt(1), ref tempRetLine, ref nAddCount);
 
 
             GSOFeatures tempRetPly = new GSOFeatures();
-            GSODataEngineUtility.GSPolygonClipPolygon(globeControl1.Globe.DestLayerFeatureAdd.GetAt(2), globeControl1.Globe.DestLayerFeatureAdd.GetAt(3), ref tempRetPly, ref nAddy);
+            GSODataEngineUtility.GSPolygonClipPolygon(globeControl1.Globe.DestLayerFeatureAdd.GetAt(2), globeControl1.Globe.DestLayerFeatureAdd.GetAt(3), ref tempRetPly, ref nAddCount);
 
             // Results are appended to the same layer, so the added features come after the first
             // four inputs and do not shift them.

@@ -216,7 +216,7 @@ namespace WorldGIS.Tests
             inputs.Add(Feature(new GSOGeoPolygon3D(), 1, 1, 3, 1, 3, 3, 1, 3));
             Globe.DestLayerFeatureAdd.AddFeatures(inputs);
 
-            frm.textToolStripMenuItem.PerformClick();
+            frm.clipToolStripMenuItem.PerformClick();
             Assert.Equal(6, Globe.DestLayerFeatureAdd.FeatureCount);
             for (int i = 0; i < 4; i++)
             {
