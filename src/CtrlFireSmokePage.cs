@@ -35,7 +35,7 @@ namespace WorldGIS
         private Label label24;
         private Button buttonTexturePath;
         private Label label26;
-        private TextBox textBox1;
+        private TextBox textBoxOuterRadius;
         private Label label37;
 
         private GSOGlobeControl mGlobeControl;
@@ -87,7 +87,7 @@ namespace WorldGIS
             this.label24 = new Label();
             this.buttonTexturePath = new Button();
             this.label26 = new Label();
-            this.textBox1 = new TextBox();
+            this.textBoxOuterRadius = new TextBox();
             this.label37 = new Label();
             this.SuspendLayout();
             // 
@@ -227,7 +227,7 @@ namespace WorldGIS
             this.buttonTexturePath.TabIndex = 49;
             this.buttonTexturePath.Text = "...";
             this.buttonTexturePath.UseVisualStyleBackColor = true;
-            this.buttonTexturePath.Click += new EventHandler(this.button1_Click);
+            this.buttonTexturePath.Click += new EventHandler(this.buttonTexturePath_Click);
             // 
             // label26
             // 
@@ -237,14 +237,14 @@ namespace WorldGIS
             this.label26.Size = new Size(0, 12);
             this.label26.TabIndex = 58;
             // 
-            // textBox1
+            // textBoxOuterRadius
             // 
-            this.textBox1.Location = new Point(124, 201);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new Size(95, 21);
-            this.textBox1.TabIndex = 71;
-            this.textBox1.Text = "30";
-            this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged_1);
+            this.textBoxOuterRadius.Location = new Point(124, 201);
+            this.textBoxOuterRadius.Name = "textBoxOuterRadius";
+            this.textBoxOuterRadius.Size = new Size(95, 21);
+            this.textBoxOuterRadius.TabIndex = 71;
+            this.textBoxOuterRadius.Text = "30";
+            this.textBoxOuterRadius.TextChanged += new EventHandler(this.textBoxOuterRadius_TextChanged);
             // 
             // label37
             // 
@@ -260,7 +260,7 @@ namespace WorldGIS
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.label37);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.textBoxOuterRadius);
             this.Controls.Add(this.label26);
             this.Controls.Add(this.buttonTexturePath);
             this.Controls.Add(this.textBoxTexturePath);
@@ -279,7 +279,7 @@ namespace WorldGIS
             this.Controls.Add(this.label1);
             this.Name = "CtrlFireSmokePage";
             this.Size = new Size(334, 334);
-            this.Load += new EventHandler(this.CtrlParticleParamPage_Load);
+            this.Load += new EventHandler(this.CtrlFireSmokePage_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -290,7 +290,7 @@ namespace WorldGIS
         /// Fills the boxes from the first emitter. A ring emitter at index 0 takes priority, and a
         /// point emitter is only looked for when index 0 is not a ring.
         /// </summary>
-        void CtrlParticleParamPage_Load(object sender, EventArgs e)
+        void CtrlFireSmokePage_Load(object sender, EventArgs e)
         {
             if (mGeometry != null && mGeometry.Type == GSGeoType.GEO_3D_PARTICLE)
             {
@@ -346,15 +346,15 @@ namespace WorldGIS
                         // filled, so loading writes nothing back to the rings.
                         this.textBoxLifeFix.TextChanged -= new EventHandler(this.textBoxLifeFix_TextChanged);
                         this.textBoxEmitPerSec.TextChanged -= new EventHandler(this.textBoxEmitPerSec_TextChanged_1);
-                        this.textBox1.TextChanged -= new EventHandler(this.textBox1_TextChanged_1);
+                        this.textBoxOuterRadius.TextChanged -= new EventHandler(this.textBoxOuterRadius_TextChanged);
                         textBoxLifeFix.Text = emitter.LifeFix.ToString();
                         textBoxEmitPerSec.Text = emitter.EmitPerSec.ToString();
                         textBoxColorRndStart.BackColor = emitter.ColorRndStart;
                         textBoxColorRndEnd.BackColor = emitter.ColorRndEnd;
-                        textBox1.Text = emitter.OuterRadius.ToString();
+                        textBoxOuterRadius.Text = emitter.OuterRadius.ToString();
                         this.textBoxLifeFix.TextChanged += new EventHandler(this.textBoxLifeFix_TextChanged);
                         this.textBoxEmitPerSec.TextChanged += new EventHandler(this.textBoxEmitPerSec_TextChanged_1);
-                        this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged_1);
+                        this.textBoxOuterRadius.TextChanged += new EventHandler(this.textBoxOuterRadius_TextChanged);
 
                         if (emitter.GetEffectorCount() > 0)
                         {
@@ -369,7 +369,7 @@ namespace WorldGIS
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonTexturePath_Click(object sender, EventArgs e)
         {
             OpenFileDialog fileOpen = new OpenFileDialog();
             fileOpen.Filter = "*.jpg|*.jpg||";
@@ -597,18 +597,18 @@ namespace WorldGIS
             }
         }
 
-        private void textBox1_TextChanged_1(object sender, EventArgs e)//对半径修改
+        private void textBoxOuterRadius_TextChanged(object sender, EventArgs e)//对半径修改
         {
-            float temp = checkedDataUserInput(this.textBox1.Text.Trim());
+            float radius = checkedDataUserInput(this.textBoxOuterRadius.Text.Trim());
             // The radius is applied only in the three-ring layout; a point emitter or a single
             // ring is left unchanged.
-            if (emitter3 != null && temp != -1)
+            if (emitter3 != null && radius != -1)
             {
                 // The first ring uses four fifths of the entered radius, for example 30 gives 24,
                 // while the other two rings use the full 30.
-                emitter.OuterRadius = temp * 4 / 5;
-                emitter2.OuterRadius = temp;
-                emitter3.OuterRadius = temp;
+                emitter.OuterRadius = radius * 4 / 5;
+                emitter2.OuterRadius = radius;
+                emitter3.OuterRadius = radius;
             }
         }
 

@@ -59,7 +59,7 @@ namespace WorldGIS.Tests
             Assert.Equal("10", Box("textBoxSetSizeFixY").Text);
             Assert.Equal("3", Box("textBoxLifeFix").Text);
             Assert.Equal("30", Box("textBoxEmitPerSec").Text);
-            Assert.Equal("40", Box("textBox1").Text);
+            Assert.Equal("40", Box("textBoxOuterRadius").Text);
             Assert.Equal(Color.Red, Box("textBoxColorRndStart").BackColor);
             Assert.Equal(Color.Yellow, Box("textBoxColorRndEnd").BackColor);
             // Loading writes nothing back to the rings.
@@ -75,7 +75,7 @@ namespace WorldGIS.Tests
             Box("textBoxSetSizeFixX").Text = "20";
             Box("textBoxSetSizeFixY").Text = "20";
             Box("textBoxEmitPerSec").Text = "60";
-            Box("textBox1").Text = "30";
+            Box("textBoxOuterRadius").Text = "30";
             Box("textBoxLifeFix").Text = "2";
             Assert.Equal(new PointF(20, 20), Ring(0).SizeFix);
             Assert.Equal(new PointF(20, 20), Ring(1).SizeFix);
